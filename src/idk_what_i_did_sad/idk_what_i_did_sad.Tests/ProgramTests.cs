@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace idk_what_i_did_sad.Tests
@@ -23,8 +24,14 @@ namespace idk_what_i_did_sad.Tests
             using Process process = Process.Start(startInfo);
             process.StandardInput.Write(input + "x");
             process.StandardInput.Close();
-            string output = process.StandardOutput.ReadToEnd();
-            Assert.True(process.WaitForExit(30000));
+            Task<string> reading = process.StandardOutput.ReadToEndAsync();
+            bool exited = process.WaitForExit(30000);
+            if (!exited)
+            {
+                process.Kill(true);
+            }
+            Assert.True(exited);
+            string output = reading.Result;
             Assert.Equal(0, process.ExitCode);
             Assert.Contains("Press any key to continue...", output);
             return output.Replace("\r\n", "\n");
