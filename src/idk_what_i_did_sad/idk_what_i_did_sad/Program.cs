@@ -100,7 +100,7 @@ namespace idk_what_i_did_sad
                 }
                 else
                 {
-                    Console.WriteLine($"");
+                    Console.WriteLine("");
                 }
             }
             return encodedText.ToString();
